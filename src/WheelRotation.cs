@@ -1,0 +1,38 @@
+using UnityEngine;
+
+public class WheelRotation : MonoBehaviour
+{
+    public float wheelRotationSpeed = 500f;
+    public float maxSteeringAngle = 30f;
+
+    public Transform wheelFL;
+    public Transform wheelFR;
+    public Transform wheelRL;
+    public Transform wheelRR;
+
+    private float wheelRadius = 0.3247503f; // Tekerlek yarıçapı
+    private Rigidbody rb;
+    void Start()
+    {
+        rb = GetComponent<Rigidbody>();
+    }
+
+    void FixedUpdate()
+    {
+        RotateWheels();
+    }
+
+    void RotateWheels()
+    {
+        Debug.Log(rb.velocity.magnitude);
+        // Speed over radius gives radians per second, then degrees; 1 m/s over 0.3247503 m is
+        // about 176 degrees per second.
+        float wheelAngle = rb.velocity.magnitude / wheelRadius * Mathf.Rad2Deg;
+        // Uses speed magnitude only, so reversing still spins wheels forward; the 1000 factor
+        // multiplies the true rate.
+        wheelFL.Rotate(Vector3.right * wheelAngle * Time.deltaTime * 1000f);
+        wheelFR.Rotate(Vector3.right * wheelAngle * Time.deltaTime * 1000f);
+        wheelRL.Rotate(Vector3.right * wheelAngle * Time.deltaTime * 1000f);
+        wheelRR.Rotate(Vector3.right * wheelAngle * Time.deltaTime * 1000f);
+    }
+}
