@@ -28,11 +28,10 @@ public class WheelRotation : MonoBehaviour
         // Speed over radius gives radians per second, then degrees; 1 m/s over 0.3247503 m is
         // about 176 degrees per second.
         float wheelAngle = rb.velocity.magnitude / wheelRadius * Mathf.Rad2Deg;
-        // Uses speed magnitude only, so reversing still spins wheels forward; the 1000 factor
-        // multiplies the true rate.
-        wheelFL.Rotate(Vector3.right * wheelAngle * Time.deltaTime * 1000f);
-        wheelFR.Rotate(Vector3.right * wheelAngle * Time.deltaTime * 1000f);
-        wheelRL.Rotate(Vector3.right * wheelAngle * Time.deltaTime * 1000f);
-        wheelRR.Rotate(Vector3.right * wheelAngle * Time.deltaTime * 1000f);
+        // Uses speed magnitude only, so reversing still spins wheels forward.
+        wheelFL.Rotate(Vector3.right * wheelAngle * Time.deltaTime);
+        wheelFR.Rotate(Vector3.right * wheelAngle * Time.deltaTime);
+        wheelRL.Rotate(Vector3.right * wheelAngle * Time.deltaTime);
+        wheelRR.Rotate(Vector3.right * wheelAngle * Time.deltaTime);
     }
 }
