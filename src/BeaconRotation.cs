@@ -6,6 +6,6 @@ public class BeaconRotation : MonoBehaviour
     void Start()
     {
        // Incremental loops add 360 degrees each half second forever, two turns per second.
-       transform.DORotate(new Vector3(0, 360, 0), 0.5f).SetLoops(-1, LoopType.Incremental);
+       transform.DORotate(new Vector3(0, 360, 0), 0.5f, RotateMode.FastBeyond360).SetLoops(-1, LoopType.Incremental);
     }
 }

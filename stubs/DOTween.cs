@@ -9,6 +9,12 @@ public enum LoopType
     Incremental
 }
 
+public enum RotateMode
+{
+    Fast,
+    FastBeyond360
+}
+
 public class Tweener : Component
 {
     public Vector3 start, change;
@@ -22,7 +28,6 @@ public class Tweener : Component
         return this;
     }
 
-    // Incremental: past each loop the angles carry on.
     private void Update()
     {
         elapsed += Time.deltaTime;
@@ -36,6 +41,11 @@ public class Tweener : Component
 
 public static class ShortcutExtensions
 {
-    public static Tweener DORotate(this Transform target, Vector3 endValue, float duration) =>
-        new Tweener { transform = target, start = target.eulerAngles, change = endValue - target.eulerAngles, duration = duration };
+    public static Tweener DORotate(this Transform target, Vector3 endValue, float duration, RotateMode mode = RotateMode.Fast)
+    {
+        // Fast turns each angle the short way round.
+        float Turn(float angle) => mode == RotateMode.Fast ? MathF.IEEERemainder(angle, 360) : angle;
+        Vector3 change = endValue - target.eulerAngles;
+        return new Tweener { transform = target, start = target.eulerAngles, change = new(Turn(change.x), Turn(change.y), Turn(change.z)), duration = duration };
+    }
 }

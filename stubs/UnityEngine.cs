@@ -14,7 +14,7 @@ public struct Vector3(float x, float y, float z)
     public static Vector3 operator +(Vector3 a, Vector3 b) => new(a.x + b.x, a.y + b.y, a.z + b.z);
     public static Vector3 operator -(Vector3 a, Vector3 b) => new(a.x - b.x, a.y - b.y, a.z - b.z);
     public static Vector3 operator *(Vector3 a, float d) => new(a.x * d, a.y * d, a.z * d);
-    public static Vector3 Lerp(Vector3 a, Vector3 b, float t) => a + (b - a) * Mathf.Clamp(t, 0, 1);
+    public static Vector3 Lerp(Vector3 a, Vector3 b, float t) => a + (b - a) * t;
     public override string ToString() => $"({x:F2}, {y:F2}, {z:F2})";
 }
 
@@ -54,11 +54,7 @@ public class Component
     public static List<Component> scene = new();
     public Transform transform;
 
-    public Component()
-    {
-        scene.Add(this);
-        transform = this as Transform;
-    }
+    public Component() => scene.Add(this);
 
     public T GetComponent<T>() where T : Component => scene.Find(component => component is T && component.transform == transform) as T;
 }
@@ -85,12 +81,10 @@ public class Transform : Component
     public void Rotate(Vector3 eulers) => eulerAngles += eulers;
     public void Rotate(float xAngle, float yAngle, float zAngle) => Rotate(new Vector3(xAngle, yAngle, zAngle));
 
-    // Moves along the y angle: enough for the z move that src/ makes.
-    public void Translate(Vector3 translation)
-    {
-        float angle = eulerAngles.y / Mathf.Rad2Deg;
-        position += new Vector3(MathF.Sin(angle), 0, MathF.Cos(angle)) * translation.z;
-    }
+    // Along the y angle; Translate takes the z move that src/ makes.
+    public Vector3 forward => new(MathF.Sin(eulerAngles.y / Mathf.Rad2Deg), 0, MathF.Cos(eulerAngles.y / Mathf.Rad2Deg));
+
+    public void Translate(Vector3 translation) => position += forward * translation.z;
 
     public void LookAt(Transform target)
     {
