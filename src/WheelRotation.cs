@@ -27,8 +27,7 @@ public class WheelRotation : MonoBehaviour
         Debug.Log(rb.velocity.magnitude);
         // Speed over radius gives radians per second, then degrees; 1 m/s over 0.3247503 m is
         // about 176 degrees per second.
-        float wheelAngle = rb.velocity.magnitude / wheelRadius * Mathf.Rad2Deg;
-        // Uses speed magnitude only, so reversing still spins wheels forward.
+        float wheelAngle = Vector3.Dot(rb.velocity, transform.forward) / wheelRadius * Mathf.Rad2Deg;
         wheelFL.Rotate(Vector3.right * wheelAngle * Time.deltaTime);
         wheelFR.Rotate(Vector3.right * wheelAngle * Time.deltaTime);
         wheelRL.Rotate(Vector3.right * wheelAngle * Time.deltaTime);

@@ -14,6 +14,7 @@ public struct Vector3(float x, float y, float z)
     public static Vector3 operator +(Vector3 a, Vector3 b) => new(a.x + b.x, a.y + b.y, a.z + b.z);
     public static Vector3 operator -(Vector3 a, Vector3 b) => new(a.x - b.x, a.y - b.y, a.z - b.z);
     public static Vector3 operator *(Vector3 a, float d) => new(a.x * d, a.y * d, a.z * d);
+    public static float Dot(Vector3 a, Vector3 b) => a.x * b.x + a.y * b.y + a.z * b.z;
     public static Vector3 Lerp(Vector3 a, Vector3 b, float t) => a + (b - a) * t;
     public override string ToString() => $"({x:F2}, {y:F2}, {z:F2})";
 }
